@@ -1,0 +1,77 @@
+namespace Microsoft.Samples.Client
+{
+    using System;
+    using System.Runtime.Remoting;
+    using Microsoft.Samples.SharedInterface;
+    using System.Diagnostics;
+
+    public static class ClientApp
+    {
+        private static IUser Login()
+        {
+            IUser IU = (IUser)Activator.GetObject(typeof(IUser),
+          "tcp://192.168.8.102:8080/Login");
+            if (IU.IsLogged)
+            {
+                ReadLine("Is Logged .");
+            }
+            while (true)
+            {
+                
+                if (IU.Login(ReadLine("Username : "), ReadLine("Password :  ")) == LogginMessage.LoginSecceeded)
+                {
+                    ReadLine("Login Succeed !.");
+                    var Isconnected = IU.IsLogged;
+                    var sharablePassword = IU.SharablePwd;
+                    LogginMessage Message = IU.Login(sharablePassword, "Renvavex");
+
+                    LogginMessage m2 = IU.Logout();
+                    return IU;
+                }
+                else
+                {
+                    ReadLine("Login Unsucceed !.");
+                }
+            }
+        }
+
+        public static void Main()
+        {
+            try
+            { 
+                RemotingConfiguration.Configure("Client.exe.config", false);
+                Login();
+
+                ISharedInterface SI =
+             (ISharedInterface)Activator.GetObject(typeof(ISharedInterface),
+             "tcp://localhost:8080/server.rem");
+
+                while (true)
+                {
+
+                    SI.Set(Console.ReadLine());
+                    var timer = Stopwatch.StartNew();
+                    string req = SI.Get();
+                        
+                    Console.WriteLine("Ellapssed Time: " + timer.ElapsedMilliseconds);
+                    Console.WriteLine($"Server responds: ({Byte2Mega(2*req.Length)})" + req.Substring(0, Math.Min(100, req.Length)));
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+
+        }
+
+        private static string ReadLine(string message)
+        {
+            Console.Write(message);
+            return Console.ReadLine();
+        }
+        public static float Byte2Mega(float o)
+        {
+            return o/1024/1024;
+        }
+    }
+}
