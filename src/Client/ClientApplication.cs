@@ -1,6 +1,7 @@
 namespace Microsoft.Samples.Client
 {
     using System;
+    using System.Configuration;
     using System.Runtime.Remoting;
     using Microsoft.Samples.SharedInterface;
     using System.Diagnostics;
@@ -10,7 +11,7 @@ namespace Microsoft.Samples.Client
         private static IUser Login()
         {
             IUser IU = (IUser)Activator.GetObject(typeof(IUser),
-          "tcp://192.168.8.102:8080/Login");
+          ConfigurationManager.AppSettings["LoginUrl"]);
             if (IU.IsLogged)
             {
                 ReadLine("Is Logged .");
