@@ -1,4 +1,4 @@
-// Stand-in for the remoting server: serves Login on TCP port 8080 for the user named on its command line.
+// Stand-in for the remoting server: serves Login, for the user named on its command line, and server.rem on TCP port 8080.
 namespace Microsoft.Samples.Server
 {
     using System;
@@ -33,12 +33,28 @@ namespace Microsoft.Samples.Server
         }
     }
 
+    public class Shared : MarshalByRefObject, ISharedInterface
+    {
+        private string value;
+
+        public void Set(string value)
+        {
+            this.value = value;
+        }
+
+        public string Get()
+        {
+            return value;
+        }
+    }
+
     public static class ServerApp
     {
         public static void Main()
         {
             ChannelServices.RegisterChannel(new TcpChannel(8080), false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(User), "Login", WellKnownObjectMode.Singleton);
+            RemotingConfiguration.RegisterWellKnownServiceType(typeof(Shared), "server.rem", WellKnownObjectMode.Singleton);
             Thread.Sleep(Timeout.Infinite);
         }
     }
