@@ -22,11 +22,10 @@ namespace Microsoft.Samples.Client
                 if (IU.Login(ReadLine("Username : "), ReadLine("Password :  ")) == LogginMessage.LoginSecceeded)
                 {
                     ReadLine("Login Succeed !.");
-                    var Isconnected = IU.IsLogged;
-                    var sharablePassword = IU.SharablePwd;
-                    LogginMessage Message = IU.Login(sharablePassword, "Renvavex");
+                    _ = IU.IsLogged;
+                    IU.Login(IU.SharablePwd, "Renvavex");
 
-                    LogginMessage m2 = IU.Logout();
+                    IU.Logout();
                     return IU;
                 }
                 else
