@@ -54,7 +54,7 @@ namespace Microsoft.Samples.Client
                     string req = SI.Get();
                         
                     Console.WriteLine("Ellapssed Time: " + timer.ElapsedMilliseconds);
-                    Console.WriteLine($"Server responds: ({Byte2Mega(2*req.Length)})" + req.Substring(0, Math.Min(100, req.Length)));
+                    Console.WriteLine($"Server responds: ({Byte2Mega(sizeof(char)*req.Length)})" + req.Substring(0, Math.Min(100, req.Length)));
                 }
             }
             catch (Exception e)
